@@ -1,6 +1,6 @@
+using System;
 using UnityEngine;
 using System.Xml.Serialization;
-using Vehicles.Car;
 using UnityEngine.UI;
 using GoogleMobileAds.Api;
 
@@ -67,6 +67,83 @@ public partial class MenuManager : MonoBehaviour {
         // Load the rewarded video ad with the request.
         this.rewardBasedVideo.LoadAd(request, adUnitId);
     }
+
+    #region Interstitial callback handlers
+
+    public void HandleInterstitialLoaded(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleInterstitialLoaded event received");
+    }
+
+    public void HandleInterstitialFailedToLoad(object sender, AdFailedToLoadEventArgs args)
+    {
+        MonoBehaviour.print("HandleInterstitialFailedToLoad event received with message: " + args.Message);
+    }
+
+    public void HandleInterstitialOpened(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleInterstitialOpened event received");
+    }
+
+    public void HandleInterstitialClosed(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleInterstitialClosed event received");
+    }
+
+    public void HandleInterstitialLeftApplication(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleInterstitialLeftApplication event received");
+    }
+
+    #endregion
+
+    #region RewardBasedVideo callback handlers
+
+    // The video button is shown only while a video is loaded and ready to play.
+    public void HandleRewardBasedVideoLoaded(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoLoaded event received");
+        watchVideoButton.SetActive(true);
+    }
+
+    public void HandleRewardBasedVideoFailedToLoad(object sender, AdFailedToLoadEventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoFailedToLoad event received with message: " + args.Message);
+        watchVideoButton.SetActive(false);
+    }
+
+    public void HandleRewardBasedVideoOpened(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoOpened event received");
+        watchVideoButton.SetActive(false);
+    }
+
+    public void HandleRewardBasedVideoStarted(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoStarted event received");
+    }
+
+    // The reward's amount is added to the coins.
+    public void HandleRewardBasedVideoRewarded(object sender, Reward args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoRewarded event received for " + args.Amount + " " + args.Type);
+        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") + (int)args.Amount);
+        UpdateCoinText();
+    }
+
+    // A shown video is used up, so the next one is requested at once.
+    public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        RequestRewardBasedVideo();
+    }
+
+    public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)
+    {
+        MonoBehaviour.print("HandleRewardBasedVideoLeftApplication event received");
+    }
+
+    #endregion
 
 	/// <summary>
 	/// Only a stored value of exactly 1 draws a level in white. PlayerPrefs.GetInt returns 0 for a

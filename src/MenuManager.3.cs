@@ -482,4 +482,21 @@ public partial class MenuManager : MonoBehaviour
         visual4.transform.localPosition = new Vector3(0f, visual4.transform.localPosition.y, 0f);
         visual5.transform.localPosition = new Vector3(0f, visual5.transform.localPosition.y, 0f);
     }
+
+    /// <summary>
+    /// Keeps the renderers of each model's two parts, so that UpdateCarTexture can paint them.
+    /// </summary>
+    void GetRenderers()
+    {
+        visual1renderer[0] = visual1.transform.GetChild(0).GetComponent<Renderer>();
+        visual1renderer[1] = visual1.transform.GetChild(1).GetComponent<Renderer>();
+        visual2renderer[0] = visual2.transform.GetChild(0).GetComponent<Renderer>();
+        visual2renderer[1] = visual2.transform.GetChild(1).GetComponent<Renderer>();
+        visual3renderer[0] = visual3.transform.GetChild(0).GetComponent<Renderer>();
+        visual3renderer[1] = visual3.transform.GetChild(1).GetComponent<Renderer>();
+        visual4renderer[0] = visual4.transform.GetChild(0).GetComponent<Renderer>();
+        visual4renderer[1] = visual4.transform.GetChild(1).GetComponent<Renderer>();
+        visual5renderer[0] = visual5.transform.GetChild(0).GetComponent<Renderer>();
+        visual5renderer[1] = visual5.transform.GetChild(1).GetComponent<Renderer>();
+    }
 }

@@ -114,6 +114,16 @@ public partial class MenuManager : MonoBehaviour
         bannerView.Show();
     }
 
+    //Button function that opens a menu, given its MenuStates number
+    public void OpenMenu(int state)
+    {
+        PlayClick();
+        // The banner is hidden off the main menu; BackToMainMenu shows it again.
+        bannerView.Hide();
+        menuState = (MenuStates)state;
+        CheckMenuState();
+    }
+
 
     //Refill the oil bar
     public void OilRefill()
@@ -235,6 +245,91 @@ public partial class MenuManager : MonoBehaviour
         {
             oilStatusImage.color = new Color32(0, 0, 0, 255);
             oilStatus.color = Color.white;
+        }
+    }
+
+    //Update the graph of damage bar of the shown car
+    private void UpdateDamageBar()
+    {
+        // Same formula as the price in DamageRepair, and the same warning below 10 as the oil bar.
+        var duration = CarDuration(PlayerPrefs.GetInt("CarToShow"));
+        if (duration < 100)
+        {
+            serviceText.text = " + " + (100 - duration) * 3;
+        }
+        else
+        {
+            serviceText.text = " FULL";
+        }
+
+        damageStatus.text = duration + "/100";
+        if (duration < 10)
+        {
+            damageStatusImage.color = new Color32(255, 255, 255, 132);
+            damageStatus.color = Color.red;
+        }
+        else
+        {
+            damageStatusImage.color = new Color32(0, 0, 0, 255);
+            damageStatus.color = Color.white;
+        }
+    }
+
+    //Durability of a car, from its CarNDuration key
+    private int CarDuration(int car)
+    {
+        switch (car)
+        {
+            case 1:
+                return PlayerPrefs.GetInt("Car1Duration");
+            case 2:
+                return PlayerPrefs.GetInt("Car2Duration");
+            case 3:
+                return PlayerPrefs.GetInt("Car3Duration");
+            case 4:
+                return PlayerPrefs.GetInt("Car4Duration");
+            case 5:
+                return PlayerPrefs.GetInt("Car5Duration");
+            default:
+                return 0;
+        }
+    }
+
+    //Paint both parts of each car with its colour
+    private void UpdateCarTexture()
+    {
+        visual1renderer[0].material.color = carColors[PlayerPrefs.GetInt("Car1Texture")];
+        visual1renderer[1].material.color = carColors[PlayerPrefs.GetInt("Car1Texture")];
+        visual2renderer[0].material.color = carColors[PlayerPrefs.GetInt("Car2Texture")];
+        visual2renderer[1].material.color = carColors[PlayerPrefs.GetInt("Car2Texture")];
+        visual3renderer[0].material.color = carColors[PlayerPrefs.GetInt("Car3Texture")];
+        visual3renderer[1].material.color = carColors[PlayerPrefs.GetInt("Car3Texture")];
+        visual4renderer[0].material.color = carColors[PlayerPrefs.GetInt("Car4Texture")];
+        visual4renderer[1].material.color = carColors[PlayerPrefs.GetInt("Car4Texture")];
+        visual5renderer[0].material.color = carColors[PlayerPrefs.GetInt("Car5Texture")];
+        visual5renderer[1].material.color = carColors[PlayerPrefs.GetInt("Car5Texture")];
+    }
+
+    //Show the shown car's colour on the colour swatch
+    private void UpdateColorSprites()
+    {
+        switch (PlayerPrefs.GetInt("CarToShow"))
+        {
+            case 1:
+                carColorImage.color = carColors[PlayerPrefs.GetInt("Car1Texture")];
+                break;
+            case 2:
+                carColorImage.color = carColors[PlayerPrefs.GetInt("Car2Texture")];
+                break;
+            case 3:
+                carColorImage.color = carColors[PlayerPrefs.GetInt("Car3Texture")];
+                break;
+            case 4:
+                carColorImage.color = carColors[PlayerPrefs.GetInt("Car4Texture")];
+                break;
+            case 5:
+                carColorImage.color = carColors[PlayerPrefs.GetInt("Car5Texture")];
+                break;
         }
     }
 
@@ -398,9 +493,8 @@ public partial class MenuManager : MonoBehaviour
                 // An owned car returns at once, which also skips the refresh calls at the end of
                 // the method.
                 if (PlayerPrefs.GetInt("Car2") == 1) return;
-                // The check is strictly greater, so the balance must exceed the price. With
-                // exactly 1000 coins the purchase is refused; with 1001 it succeeds and leaves 1.
-                if (PlayerPrefs.GetInt("Coin") > 1000)
+                // Uses >=, so a balance equal to the price pays and leaves 0 coins.
+                if (PlayerPrefs.GetInt("Coin") >= 1000)
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
@@ -420,7 +514,7 @@ public partial class MenuManager : MonoBehaviour
 
             case 3:
                 if (PlayerPrefs.GetInt("Car3") == 1) return;
-                if (PlayerPrefs.GetInt("Coin") > 2000)
+                if (PlayerPrefs.GetInt("Coin") >= 2000)
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
@@ -438,7 +532,7 @@ public partial class MenuManager : MonoBehaviour
 
             case 4:
                 if (PlayerPrefs.GetInt("Car4") == 1) return;
-                if (PlayerPrefs.GetInt("Coin") > 3000)
+                if (PlayerPrefs.GetInt("Coin") >= 3000)
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
@@ -456,7 +550,7 @@ public partial class MenuManager : MonoBehaviour
 
             case 5:
                 if (PlayerPrefs.GetInt("Car5") == 1) return;
-                if (PlayerPrefs.GetInt("Coin") > 4000)
+                if (PlayerPrefs.GetInt("Coin") >= 4000)
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
@@ -477,6 +571,35 @@ public partial class MenuManager : MonoBehaviour
         UpdateDamageBar();
         UpdateOilSprites();
         UpdateCoinText();
+        UpdateColorSprites();
+        UpdateAcquiredAndBuy();
+    }
+
+    //Button function for change car left
+    public void ChangeCarLeft()
+    {
+        // Steps the shown car back by one within 1 to 5, wrapping from 1 to 5.
+        PlayClick();
+        switch (PlayerPrefs.GetInt("CarToShow"))
+        {
+            case 1:
+                PlayerPrefs.SetInt("CarToShow", 5);
+                break;
+            case 2:
+                PlayerPrefs.SetInt("CarToShow", 1);
+                break;
+            case 3:
+                PlayerPrefs.SetInt("CarToShow", 2);
+                break;
+            case 4:
+                PlayerPrefs.SetInt("CarToShow", 3);
+                break;
+            case 5:
+                PlayerPrefs.SetInt("CarToShow", 4);
+                break;
+        }
+        VisibleCarToShow();
+        UpdateDamageBar();
         UpdateColorSprites();
         UpdateAcquiredAndBuy();
     }

@@ -86,6 +86,7 @@ public partial class MenuManager : MonoBehaviour
     Color grayColor;
     Renderer[] visual1renderer, visual2renderer, visual3renderer, visual4renderer, visual5renderer;
     Color lightGreen, lightMetallic, mint, orange, pink, purple;
+    Color[] carColors;
 
 
     /// <summary>
@@ -140,6 +141,15 @@ public partial class MenuManager : MonoBehaviour
         // Color32 uses 0–255, so this is mid gray (118/255 ≈ 0.46) at about half opacity (125/255
         // ≈ 0.49).
         grayColor = new Color32(118, 118, 118, 125);
+
+        // The car colours, indexed by the "CarNTexture" keys from 0 to 12.
+        lightGreen = new Color32(144, 238, 144, 255);
+        lightMetallic = new Color32(192, 198, 206, 255);
+        mint = new Color32(152, 255, 204, 255);
+        orange = new Color32(255, 140, 0, 255);
+        pink = new Color32(255, 105, 180, 255);
+        purple = new Color32(128, 0, 128, 255);
+        carColors = new Color[] { Color.white, Color.black, Color.red, Color.blue, Color.green, Color.yellow, Color.gray, lightGreen, lightMetallic, mint, orange, pink, purple };
 
         // FindGameObjectWithTag returns null when no active object has the tag, and the FindChild
         // chain after it would then throw; the menu canvas must be active when the scene loads.
@@ -356,6 +366,16 @@ public partial class MenuManager : MonoBehaviour
 
     public void ShowRewardedAd()
     {
+        // As with the interstitial, a video that is not ready yet is only requested again.
+        if (rewardBasedVideo.IsLoaded())
+        {
+            rewardBasedVideo.Show();
+        }
+        else
+        {
+            MonoBehaviour.print("Reward based video ad is not ready yet");
+            RequestRewardBasedVideo();
+        }
     }
 
     // Create an ad request with test devices.
@@ -390,6 +410,35 @@ public partial class MenuManager : MonoBehaviour
 
         // Load a banner ad.
         this.bannerView.LoadAd(this.CreateAdRequest());
+    }
+
+    //Button function that starts a level, given its number
+    public void StartLevel(int level)
+    {
+        // A level is played only when it is unlocked, there is oil, and the chosen car is not
+        // wrecked.
+        if (PlayerPrefs.GetInt("Level" + level) != 1)
+        {
+            PlayNegative();
+            ShowNegativeInfo("THIS LEVEL IS LOCKED!", "level");
+        }
+        else if (PlayerPrefs.GetInt("Oil") == 0)
+        {
+            PlayNegative();
+            ShowNegativeInfo("YOU DON'T HAVE ANY OIL! \n REFILL IT FIRST! ", "oil");
+        }
+        else if (CarDuration(PlayerPrefs.GetInt("ChosenCar")) == 0)
+        {
+            PlayNegative();
+            ShowNegativeInfo("YOUR CAR IS WRECKED! \n REPAIR IT FIRST! ", "damage");
+        }
+        else
+        {
+            PlayClick();
+            PlayerPrefs.SetInt("Level", level);
+            loadingScreen.SetActive(true);
+            SceneManager.LoadScene("Game");
+        }
     }
 
     public void ExitGameButton ()
