@@ -208,7 +208,8 @@ public partial class MenuManager : MonoBehaviour
         }
         negativeInfo.SetActive(true);
         // Invoke looks the method up by name, so renaming CloseNegativeInfo silently stops the
-        // popup from closing after 3 seconds.
+        // popup from closing after 3 seconds. An earlier popup's close is cancelled first.
+        CancelInvoke("CloseNegativeInfo");
         Invoke("CloseNegativeInfo", 3f);
     }
 
