@@ -139,8 +139,7 @@ public partial class MenuManager : MonoBehaviour
             if (PlayerPrefs.GetInt("Coin") >= fuelToFull)
             {
                 PlayPositive();
-                var temp = PlayerPrefs.GetInt("Coin");
-                PlayerPrefs.SetInt("Coin", temp - fuelToFull);
+                PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - fuelToFull);
                 PlayerPrefs.SetInt("Oil", 100);
             }
             else
@@ -226,8 +225,7 @@ public partial class MenuManager : MonoBehaviour
         {
             // Same formula as the price in OilRefill, so the label shows what a refill would cost;
             // Oil 95 reads " + 15". Keep the two in step.
-            var _to = (100 - PlayerPrefs.GetInt("Oil")) * 3;
-            fuelText.text = " + " + _to;
+            fuelText.text = " + " + (100 - PlayerPrefs.GetInt("Oil")) * 3;
         }
         else
         {
@@ -359,8 +357,7 @@ public partial class MenuManager : MonoBehaviour
                     {
                         PlayPositive();
                         PlayerPrefs.SetInt("Car1Duration", 100);
-                        var temp = PlayerPrefs.GetInt("Coin");
-                        PlayerPrefs.SetInt("Coin", temp - cost);
+                        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - cost);
                     }
                     else
                     {
@@ -387,8 +384,7 @@ public partial class MenuManager : MonoBehaviour
                     {
                         PlayPositive();
                         PlayerPrefs.SetInt("Car2Duration", 100);
-                        var temp = PlayerPrefs.GetInt("Coin");
-                        PlayerPrefs.SetInt("Coin", temp - cost);
+                        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - cost);
                     }
                     else
                     {
@@ -412,8 +408,7 @@ public partial class MenuManager : MonoBehaviour
                     {
                         PlayPositive();
                         PlayerPrefs.SetInt("Car3Duration", 100);
-                        var temp = PlayerPrefs.GetInt("Coin");
-                        PlayerPrefs.SetInt("Coin", temp - cost);
+                        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - cost);
                     }
                     else
                     {
@@ -437,8 +432,7 @@ public partial class MenuManager : MonoBehaviour
                     {
                         PlayPositive();
                         PlayerPrefs.SetInt("Car4Duration", 100);
-                        var temp = PlayerPrefs.GetInt("Coin");
-                        PlayerPrefs.SetInt("Coin", temp - cost);
+                        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - cost);
                     }
                     else
                     {
@@ -462,8 +456,7 @@ public partial class MenuManager : MonoBehaviour
                     {
                         PlayPositive();
                         PlayerPrefs.SetInt("Car5Duration", 100);
-                        var temp = PlayerPrefs.GetInt("Coin");
-                        PlayerPrefs.SetInt("Coin", temp - cost);
+                        PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - cost);
                     }
                     else
                     {
@@ -499,8 +492,7 @@ public partial class MenuManager : MonoBehaviour
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
-                    var temp = PlayerPrefs.GetInt("Coin");
-                    PlayerPrefs.SetInt("Coin", temp - 1000);
+                    PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - 1000);
                     PlayerPrefs.SetInt("Car2", 1);
                     // Buying also makes the new car the chosen one. The lock is hidden directly
                     // above because VisibleCarToShow is not rerun.
@@ -519,8 +511,7 @@ public partial class MenuManager : MonoBehaviour
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
-                    var temp = PlayerPrefs.GetInt("Coin");
-                    PlayerPrefs.SetInt("Coin", temp - 2000);
+                    PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - 2000);
                     PlayerPrefs.SetInt("Car3", 1);
                     PlayerPrefs.SetInt("ChosenCar", 3);
                 }
@@ -537,8 +528,7 @@ public partial class MenuManager : MonoBehaviour
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
-                    var temp = PlayerPrefs.GetInt("Coin");
-                    PlayerPrefs.SetInt("Coin", temp - 3000);
+                    PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - 3000);
                     PlayerPrefs.SetInt("Car4", 1);
                     PlayerPrefs.SetInt("ChosenCar", 4);
                 }
@@ -555,8 +545,7 @@ public partial class MenuManager : MonoBehaviour
                 {
                     lockImage.SetActive(false);
                     PlayPositive();
-                    var temp = PlayerPrefs.GetInt("Coin");
-                    PlayerPrefs.SetInt("Coin", temp - 4000);
+                    PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") - 4000);
                     PlayerPrefs.SetInt("Car5", 1);
                     PlayerPrefs.SetInt("ChosenCar", 5);
                 }
