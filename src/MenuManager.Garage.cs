@@ -173,36 +173,36 @@ public partial class MenuManager : MonoBehaviour
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
                     .sprite = Resources.Load<Sprite>("NegativeInfo/coinError");
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                    .color = new Color(0, 0, 0, 1);
+                    .color = Color.black;
                 break;
             case "damage":
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
                     .sprite = Resources.Load<Sprite>("NegativeInfo/damageError");
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                    .color = new Color(0, 0, 0, 1);
+                    .color = Color.black;
                 break;
             case "level":
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
                     .sprite = Resources.Load<Sprite>("NegativeInfo/levelError");
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                    .color = new Color(0, 0, 0, 1);
+                    .color = Color.black;
                 break;
             case "oil":
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
                     .sprite = Resources.Load<Sprite>("NegativeInfo/oilError");
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                    .color = new Color(0, 0, 0, 1);
+                    .color = Color.black;
                 break;
             // Here "null" is the literal string. It, any unknown type, and a null reference (which
             // a string switch sends to default) all set the icon's alpha to 0, so only the text
             // shows. The sprite from the previous popup stays assigned but invisible.
             case "null":
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                  .color = new Color(0, 0, 0, 0);
+                  .color = Color.clear;
                 break;
             default:
                 negativeInfo.transform.FindChild("Panel").FindChild("Image").FindChild("Image").GetComponent<Image>()
-                   .color = new Color(0, 0, 0, 0);
+                   .color = Color.clear;
                 break;
         }
         negativeInfo.SetActive(true);
